@@ -1,4 +1,4 @@
-using Logger;
+using LoggerdotNET;
 using System;
 using Utility.Enums;
 

@@ -71,13 +71,13 @@ namespace Utility.Model
             get
             {
                 // MinValue means no custom date. The date text must match
-                // Constants.CommonDateFormatWithTime exactly under the invariant culture.
+                // CoreAgentConstants.CommonDateFormatWithTime exactly under the invariant culture.
                 DateTime date = DateTime.MinValue;
                 if (this.DataUsageCycleProp == (int)DataUsageCycleEnum.CustomDate)
                 {
                     if (!String.IsNullOrWhiteSpace(this.DataUsageCycleDay))
                     {
-                        DateTime.TryParseExact(DataUsageCycleDay, Constants.CommonDateFormatWithTime, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date);
+                        DateTime.TryParseExact(DataUsageCycleDay, Constants.CoreAgentConstants.CommonDateFormatWithTime, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date);
                     }
                 }
                 return date;

@@ -20,6 +20,11 @@ namespace Utility.Model
         // True to connect to hidden network. Only MacOS.
         private bool hiddenNetwork;
 
+        // For XmlSerializer, which needs a parameterless constructor.
+        private WifiConfigurationModel()
+        {
+        }
+
         /// <summary>
         /// Constructor
         /// </summary>
