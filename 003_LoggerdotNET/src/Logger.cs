@@ -30,20 +30,21 @@ namespace LoggerdotNET
             // Any failure, such as a bad path or locked file, is swallowed and the line is lost.
             try
             {
-                FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
+                // The using blocks close the file even when a write fails, so it is not left locked.
+                using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                using (StreamWriter sw = new StreamWriter(fs))
+                {
 
-                StreamWriter sw = new StreamWriter(fs);
+                    // Appends by seeking to the end, since OpenOrCreate starts writing at offset zero.
+                    sw.BaseStream.Seek(0, SeekOrigin.End);
 
 
-                // Appends by seeking to the end, since OpenOrCreate starts writing at offset zero.
-                sw.BaseStream.Seek(0, SeekOrigin.End);
+                    sw.WriteLine(DateTime.Now + @" : " + message);
 
-
-                sw.WriteLine(DateTime.Now + @" : " + message);
-
-                sw.Flush();
-                sw.Close();
-                fs.Close();
+                    sw.Flush();
+                    sw.Close();
+                    fs.Close();
+                }
             }
             catch (Exception)
             {

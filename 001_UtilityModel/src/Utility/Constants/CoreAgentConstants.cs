@@ -78,7 +78,7 @@ namespace Utility.Constants
         public const string SharedKeyStart = "<sharedKey>";
         public const string WEPKeyType = "<keyType>networkKey</keyType>";
         public const string WPA2PSKKeyType = "<keyType>passPhrase</keyType>";
-        public const string ProtectedTrue = "<protected>false</protected>";
+        public const string ProtectedFalse = "<protected>false</protected>";
         public const string KeyMaterialTag = "<keyMaterial>{0}</keyMaterial>";
         public const string KeyMaterialEndTag = "</sharedKey>";
 

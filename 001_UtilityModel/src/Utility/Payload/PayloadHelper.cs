@@ -269,8 +269,8 @@ namespace Utility.Payload
                             {
                                 wlanXml.AppendLine(CoreAgentConstants.WPA2PSKKeyType);
                             }
-                            // The key is sent with ProtectedTrue.
-                            wlanXml.AppendLine(CoreAgentConstants.ProtectedTrue);
+                            // The key is sent as plain text, so it is marked as not protected.
+                            wlanXml.AppendLine(CoreAgentConstants.ProtectedFalse);
                             wlanXml.AppendLine(string.Format(CoreAgentConstants.KeyMaterialTag, SecurityElement.Escape(wifiProfile.Password)));
                             wlanXml.AppendLine(CoreAgentConstants.KeyMaterialEndTag);
                         }
