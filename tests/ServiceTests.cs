@@ -25,7 +25,7 @@ public class ServiceTests
         string root = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(root, "DeviceAgent.slnx")))
             root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-        string exe = Directory.GetFiles(Path.Combine(root, "004_part", "bin"), "AgentService.exe", SearchOption.AllDirectories)
+        string exe = Directory.GetFiles(Path.Combine(root, "AgentService", "bin"), "AgentService.exe", SearchOption.AllDirectories)
             .OrderBy(File.GetLastWriteTimeUtc).Last();
         string dir = Path.GetDirectoryName(exe);
         string log = Path.Combine(dir, "Service.log");
