@@ -60,10 +60,7 @@ namespace Utility.Payload
                 // can still sit in the writer buffer and the returned XML is truncated.
                 writer.Flush();
 
-                Byte[] bytes = new byte[memoryStream.Length];
-                // ToArray allocates its own array, so the array sized on the previous line is
-                // discarded.
-                bytes = memoryStream.ToArray();
+                Byte[] bytes = memoryStream.ToArray();
                 // XmlWriter.Create with default settings writes UTF-8 with a byte-order mark.
                 // Decoding with GetString keeps that mark as a leading U+FEFF character in the
                 // returned string.
@@ -90,7 +87,7 @@ namespace Utility.Payload
         public static string GetSeverPathXml(string CustomerID)
         {
             // Stays null when building fails, so callers must check for null before sending.
-            string severPathXml = null;
+            string serverPathXml = null;
 
             try
             {
@@ -105,9 +102,8 @@ namespace Utility.Payload
                 writer.WriteEndDocument();
                 writer.Flush();
 
-                Byte[] bytes = new byte[memoryStream.Length];
-                bytes = memoryStream.ToArray();
-                severPathXml = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
+                Byte[] bytes = memoryStream.ToArray();
+                serverPathXml = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
 
                 memoryStream.Close();
                 memoryStream = null;
@@ -117,7 +113,7 @@ namespace Utility.Payload
             {
                 Logger.LogException(ex);
             }
-            return severPathXml;
+            return serverPathXml;
         }
 
         /// <summary>
@@ -154,8 +150,7 @@ namespace Utility.Payload
                 writer.WriteEndDocument();
                 writer.Flush();
 
-                Byte[] bytes = new byte[memoryStream.Length];
-                bytes = memoryStream.ToArray();
+                Byte[] bytes = memoryStream.ToArray();
                 sendMsgXml = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
                 memoryStream.Close();
                 memoryStream = null;
@@ -171,9 +166,6 @@ namespace Utility.Payload
         // Get Wlan settings xml for Wi-Fi profile installation
         public static string GetWlanXml(WifiConfigurationModel wifiProfile)
         {
-            // The new instance is the enum's zero value. It is overwritten by the switch
-            // assignment below before it is ever read.
-            WifiSecurityType securityType = new WifiSecurityType();
             StringBuilder wlanXml = new StringBuilder();
 
             try
@@ -215,7 +207,7 @@ namespace Utility.Payload
 
                 // Any security type other than the four listed adds nothing to the security
                 // section.
-                switch (securityType = wifiProfile.SecurityType)
+                switch (wifiProfile.SecurityType)
                 {
                     case WifiSecurityType.OPEN:
                         wlanXml.AppendLine(CoreAgentConstants.BSSTypeInfrastructureTag);
@@ -430,8 +422,7 @@ namespace Utility.Payload
                 writer.WriteEndDocument();
                 writer.Flush();
 
-                Byte[] bytes = new byte[memoryStream.Length];
-                bytes = memoryStream.ToArray();
+                Byte[] bytes = memoryStream.ToArray();
                 fenceAckXML = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
 
                 memoryStream.Close();
