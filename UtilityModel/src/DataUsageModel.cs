@@ -102,9 +102,7 @@ namespace Utility.Model
             SentWiFi = 0;
             ReceivedWiFi = 0;
             SentMobile = 0;
-            // ReceivedWiFi is assigned twice here while ReceivedMobile is left at its default of
-            // zero.
-            ReceivedWiFi = 0;
+            ReceivedMobile = 0;
         }
 
         /// <summary>

@@ -179,7 +179,6 @@ namespace Utility.Model
             {
                 // Text that does not parse leaves limit at 0, so a valid unit still gives 0 bytes.
                 Double limit = 0;
-                long value = 0;
                 if (!String.IsNullOrWhiteSpace(this.WarningLimit))
                 {
                     Double.TryParse(WarningLimit, out limit);
@@ -196,7 +195,7 @@ namespace Utility.Model
                         return Utility.UtilityClass.ConvertToBytes(limit, DataUnit.GB);
                     }
                 }
-                return value;
+                return 0;
             }
         }
 
@@ -208,7 +207,6 @@ namespace Utility.Model
                 // Mirrors WarningLimitProp. Text that does not parse or an unknown unit gives 0
                 // bytes.
                 Double limit = 0;
-                long value = 0;
                 if (!String.IsNullOrWhiteSpace(this.ThresholdLimit))
                 {
                     Double.TryParse(ThresholdLimit, out limit);
@@ -221,7 +219,7 @@ namespace Utility.Model
                         return Utility.UtilityClass.ConvertToBytes(limit, DataUnit.GB);
                     }
                 }
-                return value;
+                return 0;
             }
         }
         #endregion
